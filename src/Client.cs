@@ -20,4 +20,18 @@ namespace Roundabout {
     int UniqueId { get; }
     String ToString();
   }
+
+  public class Client : IClient {
+    public ClientConnectionStatus Status { get; set; } = ClientConnectionStatus.Offline;
+    public String ComputerName { get; set; }
+    public String MAC { get; set; }
+    public String IP { get; set; }
+    public String CustomInfo { get; set; }
+    public String UserName { get; set; }
+    public int UniqueId { get; set; } = Common.UndefinedId;
+
+    public override String ToString() {
+      return String.Format("Client {0}: {1} ({2}) at {3}", UniqueId, ComputerName, UserName, IP);
+    }
+  }
 }
